@@ -1284,7 +1284,7 @@ namespace WebCms
                     moduleMod = BLL.Module.DeserializeModule(lstModule.SelectedValue.ToString());
                 }
             }
-            else
+            else if (lstModule.Items.Count > 0)
             {
                 lstModule.SetSelected(0, false);
             }

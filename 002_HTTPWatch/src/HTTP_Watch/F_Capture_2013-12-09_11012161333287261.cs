@@ -496,6 +496,7 @@ namespace HTTP_Watch
         #region 保存活动模组
         private void button8_Click(object sender, EventArgs e)
         {
+            ChuLi_Save();
             Action_MB_xmldoc = new XmlDocument();
             XmlDeclaration xmldecl = Action_MB_xmldoc.CreateXmlDeclaration("1.0", "Utf-8", null);
             Action_MB_xmldoc.AppendChild(xmldecl);
