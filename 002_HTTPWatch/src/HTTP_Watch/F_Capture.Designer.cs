@@ -93,6 +93,7 @@ namespace HTTP_Watch
             this.action_List.Columns.Add("主机", 140);
             this.action_List.Columns.Add("URL", 180);
             this.action_List.Location = new System.Drawing.Point(8, 40);
+            this.action_List.MultiSelect = false;
             this.action_List.Size = new System.Drawing.Size(470, 200);
             this.action_List.SelectedIndexChanged += new System.EventHandler(this.action_List_SelectedIndexChanged);
             // 
