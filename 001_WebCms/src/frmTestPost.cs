@@ -34,11 +34,15 @@ namespace WebCms
             moduleMod = BLL.Module.DeserializeModule(modulePath);
             myCookie = cookies;
             InitializeComponent();
+            List<string> labels = new List<string>();
             foreach (string labelkey in webPage.GetLabelkey(moduleMod.ArticleDataPostfix))
             {
-                if (labelkey.StartsWith("[标签:"))
+                // [时间转化:name] 和 [时间转化:name,format] 使用标签 name 的值
+                string label = labelkey.StartsWith("[时间转化:") ? "[标签:" + labelkey.Substring(6).TrimEnd(']').Split(',')[0] + "]" : labelkey;
+                if (label.StartsWith("[标签:") && !labels.Contains(label))
                 {
-                    dgvLabels.Rows.Add(labelkey, string.Empty);
+                    labels.Add(label);
+                    dgvLabels.Rows.Add(label, string.Empty);
                 }
             }
         }
