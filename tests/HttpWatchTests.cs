@@ -191,7 +191,7 @@ namespace Tests
         {
             F_Capture f = new F_Capture();
             f.Show();
-            TextBox box = Ui.Get<TextBox>(f, "textBox4");
+            RichTextBox box = Ui.Get<RichTextBox>(f, "richTextBox7");
             box.Text = "ab";
             box.SelectionStart = 1;
             Ui.Call(Ui.Get<ContextMenuStrip>(f, "Edit_Menu"), "SetSourceControl", box); // as a right click on the box

@@ -41,11 +41,16 @@ namespace WebCms
         }
 
         /// <summary>
-        /// 用系统关联的程序打开文件
+        /// 用系统关联的程序打开文件或网址. Mono's shell execute on Unix does not hand a document or
+        /// an address on to the desktop's opener, so there it goes to xdg-open directly, with the
+        /// path's backslashes as separators.
         /// </summary>
         public void OpenFile(string path)
         {
-            System.Diagnostics.Process.Start(path);
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + path.Replace('\\', '/') + "\"");
+            else
+                System.Diagnostics.Process.Start(path);
         }
 
         public void DeleteFile(string path)

@@ -1323,8 +1323,8 @@ namespace WebCms
             string inpath = ofd.FileName;
             if (inpath != string.Empty)
             {
-                string outpath = Program.getPrjPath() + "Module" + inpath.Substring(inpath.LastIndexOf("\\"));
-                if (cFile.FileExists(Program.getPrjPath() + "Module" + inpath.Substring(inpath.LastIndexOf("\\"))))
+                string outpath = Program.getPrjPath() + "Module\\" + System.IO.Path.GetFileName(inpath);
+                if (cFile.FileExists(Program.getPrjPath() + "Module\\" + System.IO.Path.GetFileName(inpath)))
                 {
                     MessageBox.Show("系统中已存在该模块,请先到程序文件夹/Module/内检查！", "已存在", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -1858,7 +1858,7 @@ namespace WebCms
                     Uri link;
                     if (TryGetWebLink(moduleMod.ExString, out link))
                     {
-                        System.Diagnostics.Process.Start(link.AbsoluteUri);
+                        cFile.OpenFile(link.AbsoluteUri);
                     }
                     else
                     {

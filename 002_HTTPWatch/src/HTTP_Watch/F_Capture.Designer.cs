@@ -168,7 +168,6 @@ namespace HTTP_Watch
             // 
             // textBox1
             // 
-            this.textBox1.ContextMenuStrip = this.Edit_Menu;
             this.textBox1.Location = new System.Drawing.Point(64, 2);
             this.textBox1.Size = new System.Drawing.Size(370, 21);
             this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
@@ -181,7 +180,6 @@ namespace HTTP_Watch
             // 
             // textBox2
             // 
-            this.textBox2.ContextMenuStrip = this.Edit_Menu;
             this.textBox2.Location = new System.Drawing.Point(64, 32);
             this.textBox2.Size = new System.Drawing.Size(370, 21);
             // 
@@ -250,7 +248,6 @@ namespace HTTP_Watch
             // 
             // textBox3: 案例值
             // 
-            this.textBox3.ContextMenuStrip = this.Edit_Menu;
             this.textBox3.Location = new System.Drawing.Point(214, 66);
             this.textBox3.Size = new System.Drawing.Size(146, 21);
             // 
@@ -277,7 +274,6 @@ namespace HTTP_Watch
             // 
             // textBox4: 组名或固定值
             // 
-            this.textBox4.ContextMenuStrip = this.Edit_Menu;
             this.textBox4.Location = new System.Drawing.Point(214, 100);
             this.textBox4.Size = new System.Drawing.Size(146, 21);
             // 
