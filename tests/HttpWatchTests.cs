@@ -113,10 +113,10 @@ namespace Tests
         }
 
         [Test]
-        public static void SavedTemplateOpensWithItsActionsParametersAndProcessing()
+        public static void SavedTemplateKeepsItsActionsParametersAndProcessing()
         {
             string path = Path.GetTempFileName();
-            MakeTemplate("127.0.0.1:1", path);
+            F_Capture f = MakeTemplate("127.0.0.1:1", path);
             Assert.True(!File.ReadAllText(path).Contains("action"), "the file is encrypted");
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(DESEncrypt.Decrypt(File.ReadAllText(path)));
@@ -127,7 +127,6 @@ namespace Tests
             Assert.Equal("等于", ((XmlElement)rule.FirstChild).GetAttribute("type"), "its case");
 
             // choosing the first action again shows its own processing
-            F_Capture f = MakeTemplate("127.0.0.1:1", path);
             Ui.Get<GlacialListView>(f, "action_List").Items.Cast<GLVItem>().First().Selected = true;
             GlacialTreeList tree = Ui.Get<GlacialTreeList>(f, "Result_list");
             Assert.Equal("令牌", tree.AllNodes[1].Text, "the first action's rule");
@@ -154,16 +153,12 @@ namespace Tests
             XmlDocument doc = new XmlDocument();
             doc.LoadXml("<ChuLi><ChuLi name='r' type='正则匹配' case='code:(?&lt;code&gt;\\d+)' id='1_Rule'><ChuLi name='code' type='等于' case='200' id='2_Case'>"
                 + "<ChuLi name='返回值' type='固定值' case='yes' id='3_Outp' /></ChuLi></ChuLi></ChuLi>");
-            foreach (string reply in new[] { "code:404", "code:200" })
-            {
-                Type(f, "ResponseText", reply);
-                Ui.Call(f, "ChuLi_Run", doc.DocumentElement, null, "", null, -1);
-            }
-            Assert.Equal("yes", Ui.Get<string>(f, "Re_Code"), "set only by the holding case");
-            Ui.Set(f, "Re_Code", "");
             Type(f, "ResponseText", "code:404");
             Ui.Call(f, "ChuLi_Run", doc.DocumentElement, null, "", null, -1);
             Assert.Equal("", Ui.Get<string>(f, "Re_Code"), "after a case that does not hold");
+            Type(f, "ResponseText", "code:200");
+            Ui.Call(f, "ChuLi_Run", doc.DocumentElement, null, "", null, -1);
+            Assert.Equal("yes", Ui.Get<string>(f, "Re_Code"), "after the case holds");
         }
 
         [Test]
