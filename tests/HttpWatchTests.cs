@@ -52,6 +52,18 @@ namespace Tests
         }
 
         /// <summary>
+        /// An output under the node that writes the match's group into target.
+        /// </summary>
+        private static void AddGroupOutput(F_Capture f, GTLTreeNode node, string target, string group)
+        {
+            Ui.Get<GlacialTreeList>(f, "Result_list").SelectedNode = node;
+            Type(f, "comboBox6", target);
+            Ui.Get<ComboBox>(f, "comboBox5").SelectedItem = "匹配值";
+            Type(f, "textBox4", group);
+            Ui.Click(f, "button18_Click");
+        }
+
+        /// <summary>
         /// Makes the two-action login template in the template maker, the way a user does, and
         /// saves it to path.
         /// </summary>
@@ -82,11 +94,7 @@ namespace Tests
             Type(f, "textBox1", "name=\"token\" value=\"");
             Type(f, "textBox2", "\"");
             Ui.Click(f, "button16_Click");
-            tree.SelectedNode = tree.AllNodes[1];
-            Type(f, "comboBox6", "token");
-            Ui.Get<ComboBox>(f, "comboBox5").SelectedItem = "匹配值";
-            Type(f, "textBox4", "content");
-            Ui.Click(f, "button18_Click");
+            AddGroupOutput(f, tree.AllNodes[1], "token", "content");
 
             // the second action: a custom regex, a case on its group, the return code
             second.Selected = true;
@@ -101,11 +109,7 @@ namespace Tests
             Ui.Get<ComboBox>(f, "comboBox4").SelectedItem = "等于";
             Type(f, "textBox3", "200");
             Ui.Click(f, "button17_Click");
-            tree.SelectedNode = tree.AllNodes[2];
-            Type(f, "comboBox6", "返回值");
-            Ui.Get<ComboBox>(f, "comboBox5").SelectedItem = "匹配值";
-            Type(f, "textBox4", "code");
-            Ui.Click(f, "button18_Click");
+            AddGroupOutput(f, tree.AllNodes[2], "返回值", "code");
 
             Ui.Set(f, "Action_MB_Path", path);
             Ui.Click(f, "button8_Click");
