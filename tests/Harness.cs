@@ -88,12 +88,15 @@ namespace Tests
     }
 
     /// <summary>
-    /// Answers every message box shown during a test with Answer and keeps its text.
+    /// Answers every message box shown during a test with Answer and keeps its text; a file dialog
+    /// gets FileName typed in and opened, and a modal prompt gets Typed typed in and accepted.
     /// </summary>
     public static class Dialogs
     {
         public static readonly List<string> Texts = new List<string>();
         public static DialogResult Answer = DialogResult.OK;
+        public static string FileName;
+        public static string Typed;
         private static System.Windows.Forms.Timer timer;
 
         public static void Start()
@@ -109,6 +112,21 @@ namespace Tests
                         FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         Texts.Add(text.GetValue(form) + "");
                         form.DialogResult = Answer;
+                    }
+                    else if (form.GetType().Name == "DialogForm" && FileName != null)
+                    {
+                        object dialog = Ui.Get<object>(form, "owner");
+                        FieldInfo box = typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo open = typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance);
+                        ((ComboBox)box.GetValue(dialog)).Text = FileName;
+                        FileName = null;
+                        ((Button)open.GetValue(dialog)).PerformClick();
+                    }
+                    else if (form.Modal && form.AcceptButton != null && Typed != null)
+                    {
+                        form.Controls.OfType<TextBox>().First().Text = Typed;
+                        Typed = null;
+                        form.AcceptButton.PerformClick();
                     }
                 }
             };

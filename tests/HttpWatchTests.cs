@@ -224,7 +224,7 @@ namespace Tests
         }
 
         [Test]
-        public static void ImageReplyIsDecoded()
+        public static void CaptchaOutputReturnsTheCodeTypedAtTheImage()
         {
             using (TestSite site = new TestSite((request, body, response) =>
             {
@@ -234,14 +234,34 @@ namespace Tests
                 return png.ToArray();
             }))
             {
-                action act = new action();
-                act.Host = site.Host;
-                act.Url = "/code.png";
-                act.Request_Type = "GET";
-                act.Is_image = true;
-                Assert.Equal("image", act.Run(true, new CookieContainer(), "", new PublicParas()), "kind");
-                Assert.Equal(30, act.RE_image.Width, "width");
+                string path = Path.GetTempFileName();
+                File.WriteAllText(path, DESEncrypt.Encrypt("<Actions><action id='0' HTML_Default_charset='utf-8' Host='" + site.Host + "' Url='/code.png' Refere='' Request_Type='GET' Is_image='True' Is_text='False'>"
+                    + "<ChuLi><ChuLi name='返回值' type='验证码' case='' id='1_Outp' /></ChuLi></action></Actions>"));
+                F_Capture f = new F_Capture();
+                Dialogs.Typed = "8k3x";
+                Assert.Equal("8k3x", f.run_login_Return(path, new CookieContainer()), "return code: " + Dialogs.All);
+                Assert.Equal(30, Ui.Get<PictureBox>(f, "ResponseImage").Image.Width, "the image");
             }
+        }
+
+        [Test]
+        public static void OpenedTemplateShowsNoTreeUntilItsActionIsChosen()
+        {
+            string path = Path.GetTempFileName();
+            F_Capture f = MakeTemplate("127.0.0.1:1", path);
+            GlacialTreeList tree = Ui.Get<GlacialTreeList>(f, "Result_list");
+            Dialogs.FileName = path;
+            Ui.Click(f, "button14_Click");
+            Assert.Equal(1, tree.AllNodes.Count, "the tree after opening");
+            Ui.Get<GlacialListView>(f, "action_List").Items.Cast<GLVItem>().First().Selected = true;
+            Type(f, "comboBox2", "新规则");
+            Ui.Click(f, "button16_Click");
+            Ui.Click(f, "button8_Click");
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(DESEncrypt.Decrypt(File.ReadAllText(path)));
+            XmlNodeList actions = doc.GetElementsByTagName("action");
+            Assert.Equal("令牌 新规则|令牌", string.Join(" ", actions[0].SelectNodes("ChuLi/ChuLi/@name").Cast<XmlNode>().Select(n => n.Value))
+                + "|" + string.Join(" ", actions[1].SelectNodes("ChuLi/ChuLi/@name").Cast<XmlNode>().Select(n => n.Value)), "rules of each action");
         }
     }
 }

@@ -3,6 +3,7 @@
  * a WinForms ListView in details view whose rows are GLVItem. SubItems[0] is the first column, as
  * in ListView. Only the members HTTP_Watch calls are here.
  */
+using System;
 using System.Collections;
 using System.Windows.Forms;
 
@@ -24,6 +25,19 @@ namespace GlacialComponents.Controls.GlacialListView
         internal ListView.ListViewItemCollection BaseItems
         {
             get { return base.Items; }
+        }
+
+        /// <summary>
+        /// Removes every row; a selection that goes with them is reported as a change.
+        /// </summary>
+        internal void ClearItems()
+        {
+            bool selected = SelectedItems.Count > 0;
+            base.Items.Clear();
+            if (selected)
+            {
+                OnSelectedIndexChanged(EventArgs.Empty);
+            }
         }
     }
 
@@ -57,7 +71,7 @@ namespace GlacialComponents.Controls.GlacialListView
 
         public void Clear()
         {
-            owner.BaseItems.Clear();
+            owner.ClearItems();
         }
 
         public IEnumerator GetEnumerator()

@@ -38,7 +38,7 @@ namespace GlacialComponents.Controls.GlacialTreeList
             get
             {
                 List<GTLTreeNode> nodes = new List<GTLTreeNode>();
-                if (SelectedNode is GTLTreeNode)
+                if (SelectedNode is GTLTreeNode && SelectedNode.TreeView == this)
                     nodes.Add((GTLTreeNode)SelectedNode);
                 return nodes;
             }

@@ -142,9 +142,9 @@ namespace HTTP_Watch
                 f.Text = "请输入验证码";
                 f.ClientSize = new Size(216, 106);
                 f.AcceptButton = ok;
-                f.ActiveControl = code;
                 f.StartPosition = FormStartPosition.CenterScreen;
                 f.Controls.AddRange(new Control[] { pic, code, ok });
+                f.ActiveControl = code;
                 f.ShowDialog(this);
                 return code.Text.Trim();
             }
