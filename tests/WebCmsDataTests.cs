@@ -36,7 +36,7 @@ namespace Tests
         public static void RulesCallsReadTheRowsOfATask()
         {
             Db.Reset();
-            Db.Execute("insert into Rules(JobId,LabelName,UseRegex,DownImg,SplitNum,RegexExp) values (3,'标题',1,0,2,'<h1>(*)</h1>'); insert into Rules(JobId,LabelName) values (3,'内容'); insert into Rules(JobId,LabelName) values (4,'x')");
+            Db.Execute("insert into Rules(JobId,LabelName,UseRegex,DownImg,SplitNum,RegexExp) values (3,'标题',1,0,2,'<h1>(*)</h1>'); insert into Rules(JobId,LabelName) values (3,'内容'); insert into Rules(JobId,LabelName) values (4,'only@job4')");
             WebCms.BLL.Rules rules = new WebCms.BLL.Rules();
             Assert.Equal(2, rules.GetLabelName("3").Rows.Count, "labels of task 3");
             WebCms.Model.Rules model = rules.GetModel(1);
@@ -45,6 +45,7 @@ namespace Tests
             rules.Delete(1);
             Assert.Equal(1, rules.GetList("JobId=3").Tables[0].Rows.Count, "task 3 after the delete");
             Assert.Equal(2, rules.GetList(" ").Tables[0].Rows.Count, "all rules");
+            Assert.Equal(1, rules.GetList("LabelName='only@job4'").Tables[0].Rows.Count, "a rule found by text that holds @");
         }
 
         [Test]

@@ -178,7 +178,7 @@ namespace Tests
         }
 
         [Test]
-        public static void ProtectedModuleOpensEditableOnlyWithRightPassword()
+        public static void ProtectedModuleOpensReadOnlyOrEditableOnlyWithRightPassword()
         {
             WebCms.Model.Module module = NewModule("demo");
             module.ExModulePwd = "secret";
@@ -191,6 +191,12 @@ namespace Tests
             Ui.Click(check, "btnOk_Click");
             Assert.Equal("模块密码错误", Dialogs.All, "message");
             Assert.Equal(null, OpenForm<frmWebCmsEdit>(), "an editor after the wrong password");
+            Ui.Click(check, "btnReadOnly_Click");
+            frmWebCmsEdit viewer = OpenForm<frmWebCmsEdit>();
+            Assert.True(!Ui.Get<TextBox>(viewer, "txtModuleName").Enabled && !Ui.Get<Button>(viewer, "btnSaveEdition").Enabled, "the editor is read-only");
+            viewer.Dispose();
+            Ui.Click(dialog, "btnEditModule_Click");
+            check = OpenForm<frmCheck>();
             Ui.Get<TextBox>(check, "txtPassword").Text = "secret";
             Ui.Click(check, "btnOk_Click");
             Assert.True(Ui.Get<Button>(OpenForm<frmWebCmsEdit>(), "btnSaveEdition").Enabled, "the editor is editable");

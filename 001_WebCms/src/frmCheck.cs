@@ -1,7 +1,8 @@
 /*
  * The password check before a protected module opens in the editor: it shows whose module it is
  * and where to ask for the password, and only the right password opens the editor editable
- * (frmAddWebCms.OpenCmsEdit(true)).
+ * (frmAddWebCms.OpenCmsEdit(true)); without it the module can be looked at read-only
+ * (OpenCmsEdit(false)).
  */
 using System;
 using System.Drawing;
@@ -15,6 +16,7 @@ namespace WebCms
         private Label lblAddress;
         private TextBox txtPassword;
         private Button btnOk;
+        private Button btnReadOnly;
         private frmAddWebCms _addwebcms;
         private string _password;
 
@@ -26,6 +28,7 @@ namespace WebCms
             lblAddress = new Label();
             txtPassword = new TextBox();
             btnOk = new Button();
+            btnReadOnly = new Button();
             lblCopyright.SetBounds(12, 12, 296, 18);
             lblCopyright.Text = "该模块由 " + copyright + " 制作, 编辑需要模块密码";
             lblAddress.SetBounds(12, 34, 296, 18);
@@ -35,9 +38,12 @@ namespace WebCms
             btnOk.SetBounds(220, 58, 88, 25);
             btnOk.Text = "确定";
             btnOk.Click += new EventHandler(btnOk_Click);
+            btnReadOnly.SetBounds(220, 88, 88, 25);
+            btnReadOnly.Text = "只读查看";
+            btnReadOnly.Click += new EventHandler(btnReadOnly_Click);
             AcceptButton = btnOk;
-            ClientSize = new Size(320, 96);
-            Controls.AddRange(new Control[] { lblCopyright, lblAddress, txtPassword, btnOk });
+            ClientSize = new Size(320, 124);
+            Controls.AddRange(new Control[] { lblCopyright, lblAddress, txtPassword, btnOk, btnReadOnly });
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             StartPosition = FormStartPosition.CenterScreen;
@@ -55,6 +61,12 @@ namespace WebCms
             {
                 MessageBox.Show("模块密码错误", "密码错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        private void btnReadOnly_Click(object sender, EventArgs e)
+        {
+            _addwebcms.OpenCmsEdit(false);
+            Close();
         }
     }
 }

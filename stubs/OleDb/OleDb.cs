@@ -177,11 +177,13 @@ namespace System.Data.OleDb
         }
 
         /// <summary>
-        /// Each @name marker becomes a positional ?, taking the parameters in their order.
+        /// Each @name marker outside quoted text becomes a positional ?, taking the parameters in
+        /// their order; quoted text stays as written.
         /// </summary>
         private SqliteCommand ToSqlite()
         {
-            SqliteCommand cmd = new SqliteCommand(Regex.Replace(CommandText, "@\\w+", "?"), Connection.Inner);
+            string sql = Regex.Replace(CommandText, "'[^']*'|\"[^\"]*\"|@\\w+", m => m.Value[0] == '@' ? "?" : m.Value);
+            SqliteCommand cmd = new SqliteCommand(sql, Connection.Inner);
             if (Transaction != null)
             {
                 cmd.Transaction = Transaction.Inner;
