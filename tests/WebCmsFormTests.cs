@@ -72,15 +72,15 @@ namespace Tests
         public static void MainWindowListsConfigurationsAndDeletesOneWithItsTaskLinks()
         {
             Fresh(NewModule("demo"));
-            int id = WebCmsDataTests.AddConfiguration("站点", "demo", "http://a.test");
+            int id = WebCmsDataTests.AddConfiguration("My Site", "demo", "http://a.test");
             Db.Execute("insert into JobWebPost(JobId,WebPostId) values (1," + id + ")");
             frmMain main = new frmMain();
             main.Show();
-            Assert.Equal("站点 [id=" + id + "]", string.Join(",", Listed(main)), "listed at start");
+            Assert.Equal("My Site [id=" + id + "]", string.Join(",", Listed(main)), "listed at start");
             Ui.Get<ListBox>(main, "lstWebCms").SelectedIndex = 0;
             Dialogs.Answer = DialogResult.Yes;
             Ui.Click(main, "btnDel_Click");
-            Assert.True(Dialogs.Texts[0].Contains("任务中使用了这个Web配置的也会相应删除"), Dialogs.All);
+            Assert.True(Dialogs.Texts[0].StartsWith("确定删除:My Site这些Web配置吗？任务中使用了这个Web配置的也会相应删除"), Dialogs.All);
             Assert.Equal(0, Listed(main).Count, "listed after the delete");
             Assert.Equal(0, new WebCms.BLL.JobWebPost().GetList("").Tables[0].Rows.Count, "task links");
         }

@@ -223,12 +223,12 @@ namespace WebCms
                 return;
             }
             // Name and id are parsed from the item's string in the name [id=N] form that BindList
-            // builds: for "News [id=7]" the split gives "News" and "[id=7]", = is at 3 and ] at 5,
-            // so Substring(4, 1) yields "7".
+            // builds: "My Site [id=7]" splits at " [id=" into "My Site" and "7]", so a name
+            // with spaces stays whole and the id is "7".
             string tt = lstWebCms.SelectedItem.ToString();
-            string[] ttt = tt.Split(' ');
+            string[] ttt = tt.Split(new string[] { " [id=" }, StringSplitOptions.None);
             string name = ttt[0].Trim();
-            string id = ttt[1].Substring(ttt[1].IndexOf("=") + 1, ttt[1].IndexOf("]") - ttt[1].IndexOf("=") - 1);
+            string id = ttt[1].TrimEnd(']');
             DialogResult rst;
             rst = MessageBox.Show("确定删除:" + name + "这些Web配置吗？任务中使用了这个Web配置的也会相应删除", "确认删除",
                   MessageBoxButtons.YesNo);
