@@ -26,10 +26,10 @@ namespace Tests
             {
                 if (request.Url.AbsolutePath == "/login")
                 {
-                    response.AppendHeader("Set-Cookie", "sid=s1; path=/");
+                    response.AppendHeader("Set-Cookie", "sid=S1; HttpOnly");
                     return "<form><input name=\"token\" value=\"abc123\"></form>";
                 }
-                bool ok = body == "token=abc123&user=me" && (request.Headers["Cookie"] + "").Contains("sid=s1");
+                bool ok = body == "token=abc123&user=me" && (request.Headers["Cookie"] + "").Contains("sid=S1");
                 return "<p>welcome</p>code:" + (ok ? "200" : "403");
             });
         }
@@ -145,8 +145,13 @@ namespace Tests
                 string path = Path.GetTempFileName();
                 MakeTemplate(site.Host, path);
                 Assert.Equal("200", new F_Capture().run_login_Return(path, new CookieContainer()), "return code");
-                Assert.Equal("POST /post token=abc123&user=me cookie:sid=s1", site.Last("POST"), "the second request");
-                Assert.Equal("<p>welcome</p>code:200", new F_Capture().run_login_Return_Html(path, new CookieContainer()), "html of the last action");
+                Assert.Equal("POST /post token=abc123&user=me cookie:sid=S1", site.Last("POST"), "the second request");
+                F_Capture run = new F_Capture();
+                Assert.Equal("<p>welcome</p>code:200", run.run_login_Return_Html(path, new CookieContainer()), "html of the last action");
+                Ui.Click(run, "button8_Click");
+                XmlDocument doc = new XmlDocument();
+                doc.LoadXml(DESEncrypt.Decrypt(File.ReadAllText(path)));
+                Assert.Equal(2, doc.GetElementsByTagName("action").Count, "actions saved after the run");
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -163,6 +164,12 @@ namespace Tests
             ChooseModule(dialog);
             Assert.Equal("站点|True|False", Ui.Get<TextBox>(dialog, "txtModuleName").Text + "|" + Ui.Get<TextBox>(dialog, "txtClassValue1").Enabled
                 + "|" + Ui.Get<TextBox>(dialog, "txtClassValue2").Enabled, "configuration and fields");
+            Ui.Get<ComboBox>(dialog, "cboGetList").Items.Add("新闻  [id=5]");
+            Ui.Get<ComboBox>(dialog, "cboGetList").SelectedIndex = 0;
+            Ui.Get<TextBox>(dialog, "txtRootCms").Text = "http://b.test";
+            Ui.Click(dialog, "btnSaveModule_Click");
+            DataTable saved = new WebCms.BLL.WebPost().GetPostTask();
+            Assert.Equal("1 http://b.test", saved.Rows.Count + " " + new WebCms.BLL.WebPost().GetModel(Convert.ToInt32(saved.Rows[0]["WebPostId"])).SiteUrl, "the loaded configuration updated");
         }
 
         [Test]
@@ -170,6 +177,8 @@ namespace Tests
         {
             Fresh(NewModule("demo"));
             frmAddWebCms dialog = OpenDialog("", null);
+            Ui.Click(dialog, "btnDelModule_Click");
+            Assert.Equal("请在上面的框中选一项您要发表文章的cms系统模块!", Dialogs.All, "nothing chosen");
             ChooseModule(dialog);
             Dialogs.Answer = DialogResult.Yes;
             Ui.Click(dialog, "btnDelModule_Click");
@@ -208,9 +217,13 @@ namespace Tests
             WebCms.Model.Module module = NewModule("demo");
             module.LoginGrasp = "u=[用户名]&p=";
             module.ArticleUserName = new List<string> { "a", "b" };
+            module.PostValue.Add(new WebCms.Model.PostValue { PostValueId = "登录随机值1", PostValueAddress = "/login.php", PostValueStartPostfix = "h=\"", PostValueEndPostfix = "\"" });
             string path = Fresh(module);
             frmWebCmsEdit editor = new frmWebCmsEdit("edit", path, true, null);
             editor.Show();
+            Dialogs.FileName = path;
+            Ui.Click(editor, "btnLoadModule_Click");
+            Assert.Equal(1, Ui.Get<DataGridView>(editor, "dgvRaPostValue").Rows.Count, "random-value rows after loading it again");
             RichTextBox grasp = Ui.Get<RichTextBox>(editor, "txtLoGrasp");
             Assert.Equal("u=[用户名]&p=|a\r\nb|demo", grasp.Text + "|" + Ui.Get<TextBox>(editor, "txtUserName").Text + "|" + Ui.Get<TextBox>(editor, "txtModuleName").Text, "loaded");
             grasp.Select(grasp.TextLength, 0);
@@ -243,6 +256,13 @@ namespace Tests
             grid.CurrentCell = grid.Rows[1].Cells[0];
             Ui.Click(editor, "btnRaDel_Click");
             Assert.Equal("1 登录随机值1 /new.php", grid.Rows.Count + " " + grid.Rows[0].Cells[0].Value + " " + grid.Rows[0].Cells[1].Value, "rows");
+            Ui.Click(editor, "btnRaAdd_Click");
+            Ui.Click(editor, "btnAdd_Click");
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            Ui.Click(editor, "btnRaDel_Click");
+            Ui.Click(editor, "btnRaAdd_Click");
+            Ui.Click(editor, "btnAdd_Click");
+            Assert.Equal("登录随机值2,登录随机值3", string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value)), "names after deleting the first row");
         }
 
         [Test]

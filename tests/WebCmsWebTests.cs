@@ -135,9 +135,12 @@ namespace Tests
                     + "\" Url=\"/login.php\" Refere=\"\" Request_Type=\"POST\" Is_image=\"False\" Is_text=\"False\"><PostString user=\"admin\" /><PostString pwd=\"pw\" /><PostString h=\"h42\" />"
                     + "</action><PublicParameters /></Actions>"));
                 frmAddWebCms dialog = Dialog(site, LoginModule());
+                frmAddWebCms unchosen = WebCmsFormTests.OpenDialog("", null);
+                Ui.Get<TextBox>(unchosen, "txtModuleLoginPath").Text = template;
+                Ui.Click(unchosen, "btnPostLoginModul_Click");
                 Ui.Get<TextBox>(dialog, "txtModuleLoginPath").Text = template;
                 Ui.Click(dialog, "btnPostLoginModul_Click");
-                Assert.Equal("登录情况未知", Dialogs.All, "without the session");
+                Assert.Equal("请在上面的框中选一项您要发表文章的cms系统模块! | 登录情况未知", Dialogs.All, "without a module, then without the session");
                 new WebPage().LoginData(site.Root + "login", Ui.Get<CookieContainer>(dialog, "myCookie"), "utf-8", true);
                 Ui.Click(dialog, "btnPostLoginModul_Click");
                 Assert.Equal("欢迎您", Ui.Get<TextBox>(dialog, "txtLoginPostData").Text, "the page");

@@ -53,6 +53,7 @@ namespace WebCms
             // it stands. If anything throws after that, such as an invalid marker pattern, the
             // full uncut page is returned.
             string read = "";
+            HttpWebResponse rp = null;
             try
             {
                 //实例化HttpWebRequest
@@ -83,7 +84,7 @@ namespace WebCms
                     }
                     rq.CookieContainer = dd;
                 }
-                HttpWebResponse rp = (HttpWebResponse)rq.GetResponse();
+                rp = (HttpWebResponse)rq.GetResponse();
                 Stream rps = rp.GetResponseStream();
                 // Under .NET Framework, Encoding.Default is the system ANSI code page. An empty or
                 // unknown webCode falls back to it instead of failing.
@@ -131,7 +132,10 @@ namespace WebCms
             }
             catch (System.Exception)
             {
-
+                if (rp != null)
+                {
+                    rp.Close();
+                }
             }
             return read;
         }
@@ -146,6 +150,7 @@ namespace WebCms
             // set in the reply are added to it. Reusing the container from LoginData or PostData
             // therefore keeps a logged-in session. Errors are swallowed as in the other overload.
             string read = "";
+            HttpWebResponse rp = null;
             try
             {
                 Encoding encoding = Encoding.Default;
@@ -164,7 +169,7 @@ namespace WebCms
                 }
                 rq.KeepAlive = true;
                 rq.UseDefaultCredentials = true;
-                HttpWebResponse rp = (HttpWebResponse)rq.GetResponse();
+                rp = (HttpWebResponse)rq.GetResponse();
                 Stream rps = rp.GetResponseStream();
                 if (webCode != string.Empty)
                 {
@@ -203,7 +208,10 @@ namespace WebCms
             }
             catch (System.Exception)
             {
-               
+                if (rp != null)
+                {
+                    rp.Close();
+                }
             }
             return read;
         }
@@ -374,8 +382,12 @@ namespace WebCms
             img = Image.FromStream(stream);
             StreamReader sr = new StreamReader(stream, Encoding.GetEncoding(encoding));
             string retString = sr.ReadToEnd();
-            
-            return img;
+            // The caller gets a copy, so the response can be closed: an image read from a stream
+            // needs that stream for as long as it lives.
+            System.Drawing.Image copy = new Bitmap(img);
+            img.Dispose();
+            response.Close();
+            return copy;
         }
 
         #endregion

@@ -1074,6 +1074,11 @@ namespace WebCms
                     radHtml.Checked = false;
                     radUbb.Checked = true;
                 }
+                else
+                {
+                    radHtml.Checked = true;
+                    radUbb.Checked = false;
+                }
                 if (webpostMod.UseLogin)
                 {
                     chkNeedLogin.Checked = true;
@@ -1302,6 +1307,11 @@ namespace WebCms
         #region 删除模块
         private void btnDelModule_Click(object sender, System.EventArgs e)
         {
+            if (lstModule.SelectedIndex == -1)
+            {
+                MessageBox.Show("请在上面的框中选一项您要发表文章的cms系统模块!", "填选择", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             string delfile = lstModule.SelectedItem.ToString();
             DialogResult dr = MessageBox.Show("模块删除后将不能恢复！您将要删除的模块是:" + delfile + " 请确认?", "确认删除模块", MessageBoxButtons.YesNo);
             if (dr == DialogResult.Yes)
@@ -1656,7 +1666,7 @@ namespace WebCms
             }
             string modulename_f = txtModuleName.Text.Trim();
             string moduleselect_f = lstModule.SelectedItem.ToString();
-            if (moduleselect_f == string.Empty)
+            if (modulename_f == string.Empty)
             {
                 MessageBox.Show("请填写模块名称", "请填写完整", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -1711,6 +1721,7 @@ namespace WebCms
             else
             {
                 webpostBll.Update(modulename_f, moduleselect_f, rootcmsname, username, pass, fontcode, htmlOrUbb, refreshList, date, basicModelLogin, manualClass, classManualId, classManualName, classVal1, classVal2, int.Parse(_webPostId), moduleLogin, moduleLoginPath);
+                webpostBll.UpdateCookie(this.txtGetCookie.Text.Trim(), int.Parse(_webPostId));
             }
             if (_frmMain != null)
             {
@@ -1763,7 +1774,12 @@ namespace WebCms
                 else {
                     byurl = rootSite + caddres;
                 }
+                Image oldImage = this.picCheckCode.Image;
                 this.picCheckCode.Image = (Image)webPage.GetImg(byurl, cboEncoding.SelectedItem.ToString(),myCookie);
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
             catch (Exception ex)
             {
@@ -1829,10 +1845,12 @@ namespace WebCms
                 string mid = webpostBll.GetWebPostId(lstModule.SelectedItem.ToString());
                 if (mid == "-1")
                 {
+                    _webPostId = string.Empty;
                     UnBindData();
                 }
                 else
                 {
+                    _webPostId = mid;
                     webpostMod = webpostBll.GetModel(int.Parse(mid));
                     BindData();
                 }
@@ -1930,6 +1948,11 @@ namespace WebCms
             string path = this.txtModuleLoginPath.Text.Trim();
             if(path.Length == 0){
                 MessageBox.Show("请选择登录模板", "错误", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if (moduleMod == null)
+            {
+                MessageBox.Show("请在上面的框中选一项您要发表文章的cms系统模块!", "填选择", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (cFile.FileExists(path))

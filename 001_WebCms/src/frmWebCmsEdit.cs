@@ -159,9 +159,11 @@ namespace WebCms
             txtLiEndPostfix.Text = module.ListEndPostfix;
             txtLiClassName.Text = module.ListClassName;
 
-            // A null list leaves the grid as it is; otherwise each PostValue becomes one row with
-            // the columns tag name, fetch address, start marker and end marker, in that order.
+            // The grid is emptied first, so a module loaded after another shows only its own rows;
+            // each PostValue becomes one row with the columns tag name, fetch address, start
+            // marker and end marker, in that order.
             List<PostValue> lstPostValue = module.PostValue;//发布时登录前需要获取的参数
+            dgvRaPostValue.Rows.Clear();
             DataGridViewRow dvgRow = null;
             int rowID = 0;
             if (lstPostValue != null)
@@ -279,11 +281,10 @@ namespace WebCms
             string filePath = Program.getPrjPath() + "Module\\" + txtModuleName.Text.Trim() + ".cwr";
             
             // The suggested name is the module name plus .cwr; for example a module named demo is
-            // offered as demo.cwr, and the project's Module folder path is built the same way for
-            // the dialog's starting point.
+            // offered as demo.cwr, and the dialog starts in the project's Module folder.
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "采集器模块文件(*.cwr)|*.cwr";
-            saveFileDialog.InitialDirectory = filePath;
+            saveFileDialog.InitialDirectory = Program.getPrjPath() + "Module\\";
             saveFileDialog.CheckPathExists = true;
             saveFileDialog.Title = "另存为";
             saveFileDialog.FilterIndex = 0;
@@ -311,7 +312,7 @@ namespace WebCms
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("文件保存失败", "保存失败,错误信息:" + ex.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("保存失败,错误信息:" + ex.ToString(), "文件保存失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
 
@@ -373,7 +374,15 @@ namespace WebCms
                 DataGridViewRow dvgRow = new DataGridViewRow();
                 dgvRaPostValue.Rows.Insert(i, dvgRow);
                 // The tag name is numbered from one by position; with two rows already present the
-                // new row is named 登录随机值3.
+                // new row is named 登录随机值3, or the next number that no other row's name holds.
+                for (int r = 0; r < dgvRaPostValue.Rows.Count; r++)
+                {
+                    if (("登录随机值" + rowID).Equals(dgvRaPostValue.Rows[r].Cells[0].Value))
+                    {
+                        rowID++;
+                        r = -1;
+                    }
+                }
                 dgvRaPostValue.Rows[i].Cells[0].Value = "登录随机值" + rowID ;
                 dgvRaPostValue.Rows[i].Cells[1].Value = txtRaArticle.Text.Trim();
                 dgvRaPostValue.Rows[i].Cells[2].Value = txtRaStart.Text.Trim();
@@ -677,8 +686,7 @@ namespace WebCms
         /// </summary>
         private void NewModule()
         {
-            // Sets the login, list, grid, UBB, publish and explanation fields to empty;
-            // txtUserName and txtArCheckCode are not included in this reset.
+            // Sets the login, list, grid, UBB, publish, user-name and explanation fields to empty.
             txtLoPostfix.Text = string.Empty;//登录地址后缀
             txtLoSourcePostfix.Text = string.Empty;//登录来源页面后缀
             txtLoCheckCodeAddres.Text = string.Empty;//验证码地址
@@ -698,6 +706,8 @@ namespace WebCms
             txtArDataPostfix.Text = string.Empty;//发布POST数据
             txtArSuccesCode.Text = string.Empty;//发布成功标志码
             txtArFailCode.Text = string.Empty;//发布失败标志码
+            txtArCheckCode.Text = string.Empty;
+            txtUserName.Text = string.Empty;
             txtExUse.Text = string.Empty;//使用说明
             txtExCopyright.Text = string.Empty;//开发人员信息
             txtExString.Text = string.Empty;//字符串编码

@@ -26,11 +26,17 @@ namespace Storage_Database
             formatter.Binder = new ModuleBinder();
             System.IO.Stream stream = new System.IO.FileStream(modulePath, System.IO.FileMode.Open,
                                        System.IO.FileAccess.Read, System.IO.FileShare.Read);
-            // The cast yields null when the root object is not a StorModule.
-            mod = formatter.Deserialize(stream) as StorModule;
-            stream.Flush();
-            stream.Close();
-            stream.Dispose();
+            try
+            {
+                // The cast yields null when the root object is not a StorModule.
+                mod = formatter.Deserialize(stream) as StorModule;
+            }
+            finally
+            {
+                stream.Flush();
+                stream.Close();
+                stream.Dispose();
+            }
             return mod;
         }
         /// <summary>

@@ -22,8 +22,10 @@ namespace HTTP_Watch
         public string run_login_Return(string Module_path, CookieContainer cookies)
         {
             string html = "";
+            Re_Code = "";
             try
             {
+                action_List_Items_No = 0;   //初始化 活动编号
                 Action_MB_Path = Module_path;
                 this.label44.Text = Module_path;
                
@@ -90,6 +92,16 @@ namespace HTTP_Watch
                             }
 
                             actions.Add(act);
+
+                            #region action_List添加行
+                            GLVItem LLVI = action_List.Items.Add(action_List_Items_No.ToString());
+                            action_List_Items_No = action_List_Items_No + 1;
+                            LLVI.Checked = item.Attributes["enable"] == null || Convert.ToBoolean(item.Attributes["enable"].Value);
+                            LLVI.SubItems.Add(act.id.ToString());
+                            LLVI.SubItems.Add(act.Request_Type);
+                            LLVI.SubItems.Add(act.Host);
+                            LLVI.SubItems.Add(act.Url);
+                            #endregion
 
                             #endregion
                         }
@@ -178,6 +190,7 @@ namespace HTTP_Watch
             string html = "";
             try
             {
+                action_List_Items_No = 0;   //初始化 活动编号
                 Action_MB_Path = Module_path;
                 this.label44.Text = Module_path;
                
@@ -244,6 +257,16 @@ namespace HTTP_Watch
                             }
 
                             actions.Add(act);
+
+                            #region action_List添加行
+                            GLVItem LLVI = action_List.Items.Add(action_List_Items_No.ToString());
+                            action_List_Items_No = action_List_Items_No + 1;
+                            LLVI.Checked = item.Attributes["enable"] == null || Convert.ToBoolean(item.Attributes["enable"].Value);
+                            LLVI.SubItems.Add(act.id.ToString());
+                            LLVI.SubItems.Add(act.Request_Type);
+                            LLVI.SubItems.Add(act.Host);
+                            LLVI.SubItems.Add(act.Url);
+                            #endregion
 
                             #endregion
                         }
@@ -753,6 +776,7 @@ namespace HTTP_Watch
                         string RE = GN.SubItems["regex"].Text;
                         this.richTextBox8.Text = RE;
                         MatchCollection matches = Regex.Matches(RE, @"\?<([^><]*?)>");
+                        comboBox3.Items.Clear();
                         if (matches.Count > 0)
                         {
                             foreach (Match m in matches)

@@ -319,7 +319,7 @@ namespace HTTP_Watch
                             long i = httpr.Headers.GetValues(k).LongLength;
                             for (int ss = 0; ss < i; ss++)
                             {
-                                string tx = httpr.Headers.GetValues(k)[ss].ToLower();
+                                string tx = httpr.Headers.GetValues(k)[ss];
                                 try
                                 {
                                     string[] arrays = tx.Split(';');
@@ -537,7 +537,7 @@ namespace HTTP_Watch
                             long i = httpr.Headers.GetValues(k).LongLength;
                             for (int ss = 0; ss < i; ss++)
                             {
-                                string tx = httpr.Headers.GetValues(k)[ss].ToLower();
+                                string tx = httpr.Headers.GetValues(k)[ss];
                                 try
                                 {
                                     string[] arrays = tx.Split(';');
@@ -744,7 +744,7 @@ namespace HTTP_Watch
                             long i = httpr.Headers.GetValues(k).LongLength;
                             for (int ss = 0; ss < i; ss++)
                             {
-                                string tx = httpr.Headers.GetValues(k)[ss].ToLower();
+                                string tx = httpr.Headers.GetValues(k)[ss];
                                 try
                                 {
                                     string[] arrays = tx.Split(';');
@@ -807,6 +807,7 @@ namespace HTTP_Watch
                         img1 = Image.FromStream(httprss);//把响应过来的图片数据字节流还原成图片;
 
                         b = new Bitmap(img1);
+                        img1.Dispose();
                         httprss.Close();
                     }
                     else
@@ -815,6 +816,7 @@ namespace HTTP_Watch
                         img1 = Image.FromStream(httpr.GetResponseStream());//把响应过来的图片数据字节流还原成图片;
 
                         b = new Bitmap(img1);
+                        img1.Dispose();
                     }
 
                 }
@@ -845,8 +847,8 @@ namespace HTTP_Watch
                 http.Abort();
             }
             // Null after any failure or non-OK status, clearing the previous image.
-            RE_image = img1;
-            return img1;
+            RE_image = b;
+            return b;
         }
 
         /// <summary>
@@ -922,7 +924,7 @@ namespace HTTP_Watch
                             long i = httpr.Headers.GetValues(k).LongLength;
                             for (int ss = 0; ss < i; ss++)
                             {
-                                string tx = httpr.Headers.GetValues(k)[ss].ToLower();
+                                string tx = httpr.Headers.GetValues(k)[ss];
                                 try
                                 {
                                     string[] arrays = tx.Split(';');
@@ -983,6 +985,7 @@ namespace HTTP_Watch
                         img1 = Image.FromStream(httprss);//把响应过来的图片数据字节流还原成图片;
 
                         b = new Bitmap(img1);
+                        img1.Dispose();
                         httprss.Close();
                     }
                     else
@@ -990,6 +993,7 @@ namespace HTTP_Watch
                         img1 = Image.FromStream(httpr.GetResponseStream());//把响应过来的图片数据字节流还原成图片;
 
                         b = new Bitmap(img1);
+                        img1.Dispose();
                     }
 
                 }
@@ -1018,8 +1022,8 @@ namespace HTTP_Watch
                 http.Abort();
             }
             // Null after any failure or non-OK status.
-            RE_image = img1;
-            return img1;
+            RE_image = b;
+            return b;
         }
 
         //设置HTTP的Header
