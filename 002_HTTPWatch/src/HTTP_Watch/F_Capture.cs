@@ -1,5 +1,5 @@
 /*
- * F_Capture's state and the parts of its jobs the handlers in the other half call: the open
+ * F_Capture's state and the parts that the handlers in F_Capture.Template.cs call: the open
  * template (actions, public parameters, path), the processing run ChuLi_Run, the edit menu's
  * parameter insertion, and the moves of the processing tree between Result_list and the ChuLi of
  * the action chosen in action_List.
@@ -188,7 +188,7 @@ namespace HTTP_Watch
             if (ChuLi_Action != null)
             {
                 XmlElement ele = Action_MB_xmldoc.CreateElement("ChuLi");
-                NewMethod(rootNode, ele);
+                ChuLi_ToXml(rootNode, ele);
                 ChuLi_Action.ChuLi.InnerXml = ele.InnerXml;
             }
         }

@@ -329,7 +329,6 @@ namespace HTTP_Watch
                                     // loop.
                                     if (arrays[1].ToLower().Contains("path="))
                                     {
-                                        string Url1 = "http://" + hostname + arrays[1].Replace(" path=", "");
                                         string[] arrays1 = arrays[0].Split('=');
                                         if (arrays1.Length > 1)
                                         {
@@ -339,7 +338,7 @@ namespace HTTP_Watch
                                             // name a and value b=c. The stored cookie is scoped to
                                             // the request host and root path, whatever path the
                                             // header named.
-                                            Cookie c = new Cookie(arrays1[0].Trim().ToString(), arrays[0].Substring(t + 1, arrays[0].Length - t - 1));
+                                            Cookie c = new Cookie(arrays1[0].Trim(), arrays[0].Substring(t + 1, arrays[0].Length - t - 1));
                                             c.Domain = hostname;
                                             c.Path = "/";
                                             cookies.Add(c);
@@ -383,7 +382,7 @@ namespace HTTP_Watch
                                 MatchCollection tts = System.Text.RegularExpressions.Regex.Matches(tt, @"(?<=charset=)([\s\S].*)");
                                 if (tts.Count > 0)
                                 {
-                                    charset = tts[0].Value.ToString().Replace("\"", "").Replace(" ", "").ToLower();
+                                    charset = tts[0].Value.Replace("\"", "").Replace(" ", "").ToLower();
                                     // Any name containing both utf and 8, such as utf8, is
                                     // normalised to utf-8 so GetEncoding accepts it.
                                     if (charset.IndexOf("utf") > -1 && charset.IndexOf("8") > -1)
@@ -543,12 +542,11 @@ namespace HTTP_Watch
                                     string[] arrays = tx.Split(';');
                                     if (arrays[1].ToLower().Contains("path="))
                                     {
-                                        string Url1 = "http://" + hostname + arrays[1].Replace(" path=", "");
                                         string[] arrays1 = arrays[0].Split('=');
                                         if (arrays1.Length > 1)
                                         {
                                             int t = arrays[0].IndexOf("=");
-                                            Cookie c = new Cookie(arrays1[0].Trim().ToString(), arrays[0].Substring(t + 1, arrays[0].Length - t - 1));
+                                            Cookie c = new Cookie(arrays1[0].Trim(), arrays[0].Substring(t + 1, arrays[0].Length - t - 1));
                                             c.Domain = hostname;
                                             c.Path = "/";
                                             cookies.Add(c);
@@ -588,7 +586,7 @@ namespace HTTP_Watch
                                 MatchCollection tts = System.Text.RegularExpressions.Regex.Matches(tt, @"(?<=charset=)([\s\S].*)");
                                 if (tts.Count > 0)
                                 {
-                                    charset = tts[0].Value.ToString().Replace("\"", "").Replace(" ", "").ToLower();
+                                    charset = tts[0].Value.Replace("\"", "").Replace(" ", "").ToLower();
                                     if (charset.IndexOf("utf") > -1 && charset.IndexOf("8") > -1)
                                     {
                                         charset = "utf-8";
@@ -750,12 +748,11 @@ namespace HTTP_Watch
                                     string[] arrays = tx.Split(';');
                                     if (arrays[1].ToLower().Contains("path="))
                                     {
-                                        string Url1 = "http://" + hostname + arrays[1].Replace(" path=", "");
                                         string[] arrays1 = arrays[0].Split('=');
                                         if (arrays1.Length > 1)
                                         {
                                             int t = arrays[0].IndexOf("=");
-                                            Cookie c = new Cookie(arrays1[0].Trim().ToString(), arrays[0].Substring(t + 1, arrays[0].Length - t - 1));
+                                            Cookie c = new Cookie(arrays1[0].Trim(), arrays[0].Substring(t + 1, arrays[0].Length - t - 1));
                                             c.Domain = hostname;
                                             c.Path = "/";
                                             cookies.Add(c);
@@ -930,12 +927,11 @@ namespace HTTP_Watch
                                     string[] arrays = tx.Split(';');
                                     if (arrays[1].ToLower().Contains("path="))
                                     {
-                                        string Url1 = "http://" + hostname + arrays[1].Replace(" path=", "");
                                         string[] arrays1 = arrays[0].Split('=');
                                         if (arrays1.Length > 1)
                                         {
                                             int t = arrays[0].IndexOf("=");
-                                            Cookie c = new Cookie(arrays1[0].Trim().ToString(), arrays[0].Substring(t + 1, arrays[0].Length - t - 1));
+                                            Cookie c = new Cookie(arrays1[0].Trim(), arrays[0].Substring(t + 1, arrays[0].Length - t - 1));
                                             c.Domain = hostname;
                                             c.Path = "/";
                                             cookies.Add(c);

@@ -139,9 +139,8 @@ namespace HTTP_Watch
                 insert_publick_para();
 
                 #region 执行活动
-                foreach (action item in actions)
+                foreach (action act in actions)
                 {
-                    action act = item;
                     string re;
                     re = act.Run(true, cookies, "", PublicParameters);
 
@@ -160,16 +159,7 @@ namespace HTTP_Watch
 
 
 
-                    XmlNode NN = act.ChuLi;
-
-
-                    MatchCollection matches2 = null;
-
-                    Image IMG = (Image)act.RE_image;
-                    Image IMG2 = null;
-
-
-                    ChuLi_Run(NN, matches2, html, IMG, -1);
+                    ChuLi_Run(act.ChuLi, null, html, act.RE_image, -1);
 
 
                     Last_Action_HeaderPara = act.HeaderPara;
@@ -304,9 +294,8 @@ namespace HTTP_Watch
                 insert_publick_para();
 
                 #region 执行活动
-                foreach (action item in actions)
+                foreach (action act in actions)
                 {
-                    action act = item;
                     string re;
                     re = act.Run(true, cookies, "", PublicParameters);
 
@@ -325,18 +314,7 @@ namespace HTTP_Watch
 
 
 
-                    XmlNode NN = act.ChuLi;
-
-
-                    MatchCollection matches2 = null;
-
-                    Image IMG = (Image)act.RE_image;
-                    Image IMG2 = null;
-                    string response = "";
-
-
-
-                    ChuLi_Run(NN, matches2, response, IMG, -1);
+                    ChuLi_Run(act.ChuLi, null, "", act.RE_image, -1);
 
 
                     Last_Action_HeaderPara = act.HeaderPara;
@@ -532,21 +510,21 @@ namespace HTTP_Watch
                 int id = int.Parse(item.SubItems[1].Text);
                 action act = this.actions.FindById(id);
 
-                XmlElement HeaderPara = Action_MB_xmldoc.CreateElement("action");
-                HeaderPara.SetAttribute("enable", item.Checked.ToString());
-                HeaderPara.SetAttribute("id", item.SubItems[0].Text);
-                HeaderPara.SetAttribute("HTML_Default_charset", act.HTML_Default_charset);
-                HeaderPara.SetAttribute("Host", act.Host);
-                HeaderPara.SetAttribute("Url", act.Url);
-                HeaderPara.SetAttribute("Refere", act.Refere);
-                HeaderPara.SetAttribute("Request_Type", act.Request_Type);
-                HeaderPara.SetAttribute("Is_image", act.Is_image.ToString());
-                HeaderPara.SetAttribute("Is_text", act.Is_text.ToString());
+                XmlElement eleAction = Action_MB_xmldoc.CreateElement("action");
+                eleAction.SetAttribute("enable", item.Checked.ToString());
+                eleAction.SetAttribute("id", item.SubItems[0].Text);
+                eleAction.SetAttribute("HTML_Default_charset", act.HTML_Default_charset);
+                eleAction.SetAttribute("Host", act.Host);
+                eleAction.SetAttribute("Url", act.Url);
+                eleAction.SetAttribute("Refere", act.Refere);
+                eleAction.SetAttribute("Request_Type", act.Request_Type);
+                eleAction.SetAttribute("Is_image", act.Is_image.ToString());
+                eleAction.SetAttribute("Is_text", act.Is_text.ToString());
 
                 for (int HP = 0; HP < act.HeaderPara.Count; HP++)
                 {
                     XmlElement ele = Action_MB_xmldoc.CreateElement("HeaderPara");
-                    HeaderPara.AppendChild(ele);
+                    eleAction.AppendChild(ele);
 
                     string name = act.HeaderPara.GetKey(HP).ToString();
                     string value = act.HeaderPara._GetValueByKey(name).ToString();
@@ -555,7 +533,7 @@ namespace HTTP_Watch
                 for (int HP = 0; HP < act.PostString.Count; HP++)
                 {
                     XmlElement ele = Action_MB_xmldoc.CreateElement("PostString");
-                    HeaderPara.AppendChild(ele);
+                    eleAction.AppendChild(ele);
 
                     string name = act.PostString.GetKey(HP).ToString();
                     string value = act.PostString._GetValueByKey(name).ToString();
@@ -565,7 +543,7 @@ namespace HTTP_Watch
                 for (int HP = 0; HP < act.QueryString.Count; HP++)
                 {
                     XmlElement ele = Action_MB_xmldoc.CreateElement("QueryString");
-                    HeaderPara.AppendChild(ele);
+                    eleAction.AppendChild(ele);
 
                     string name = act.QueryString.GetKey(HP).ToString();
                     string value = act.QueryString._GetValueByKey(name).ToString();
@@ -575,10 +553,10 @@ namespace HTTP_Watch
                 if (act.ChuLi.OuterXml != "")
                 {
                     eleCL.InnerXml = act.ChuLi.InnerXml;
-                    HeaderPara.AppendChild(eleCL);                   
+                    eleAction.AppendChild(eleCL);                   
                 }
 
-                root.AppendChild(HeaderPara);
+                root.AppendChild(eleAction);
             }
             #endregion
 
@@ -646,18 +624,18 @@ namespace HTTP_Watch
 
         }
 
-        private void NewMethod(GTLTreeNode GN, XmlElement HeaderPara)
+        private void ChuLi_ToXml(GTLTreeNode GN, XmlElement parent)
         {
             foreach (GTLTreeNode item in GN.Nodes)
             {
                 XmlElement ele = Action_MB_xmldoc.CreateElement("ChuLi");
-                HeaderPara.AppendChild(ele);
+                parent.AppendChild(ele);
 
                 ele.SetAttribute("name", item.SubItems[0].Text);
                 ele.SetAttribute("type", item.SubItems[1].Text);
                 ele.SetAttribute("case", item.SubItems[2].Text);
                 ele.SetAttribute("id", item.SubItems[3].Text);
-                NewMethod(item, ele);
+                ChuLi_ToXml(item, ele);
             }
         }
 
@@ -668,13 +646,13 @@ namespace HTTP_Watch
             MatchCollection matches = Regex.Matches(ResponseText.Text, this.textBox1.Text + @"(?<content>[\s\S]*?)" + this.textBox2.Text);
             if (matches.Count> 0)
             {
-                this.richTextBox6.Text =matches[0].Groups["content"].Value.ToString();
+                this.richTextBox6.Text =matches[0].Groups["content"].Value;
 
             }
         }
         #endregion
         #region 正则表达式处理
-        private GTLTreeNode FindLeague(string name)
+        private GTLTreeNode FindRootNode(string name)
         {
             for (int i = 0; i < rootNode.Nodes.Count; i++)
                 if (rootNode.Nodes[i].Text == name) return rootNode.Nodes[i];
@@ -768,7 +746,7 @@ namespace HTTP_Watch
             if (Result_list.SelectedNodes.Count > 0)
             {
                 GTLTreeNode GN = Result_list.SelectedNodes[0];
-                if ((object)GN.SubItems["ID"] != null)
+                if (GN.SubItems["ID"] != null)
                 {
                     if (GN.SubItems["ID"].Text.Contains("Rule"))
                     {
