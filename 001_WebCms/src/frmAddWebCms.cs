@@ -1146,9 +1146,9 @@ namespace WebCms
         {
             if (moduleMod != null)
             {
-                string intVal1 = "[分类预留值1]", intVal2 = "[分类预留值2]", intId = "[分类ID]", intName = "[分类名称]";
-                if (HaveString(moduleMod.LoginGrasp, intVal1) || HaveString(moduleMod.ListArtiCle, intVal1) || HaveString(moduleMod.ListSourcePostfix, intVal1)
-                    || HaveString(moduleMod.ArticleAddresPostfix, intVal1) || HaveString(moduleMod.ArticleSourcePostfix, intVal1) || HaveString(moduleMod.ArticleDataPostfix, intVal1))
+                string tagVal1 = "[分类预留值1]", tagVal2 = "[分类预留值2]", tagId = "[分类ID]", tagName = "[分类名称]";
+                if (HaveString(moduleMod.LoginGrasp, tagVal1) || HaveString(moduleMod.ListArtiCle, tagVal1) || HaveString(moduleMod.ListSourcePostfix, tagVal1)
+                    || HaveString(moduleMod.ArticleAddresPostfix, tagVal1) || HaveString(moduleMod.ArticleSourcePostfix, tagVal1) || HaveString(moduleMod.ArticleDataPostfix, tagVal1))
                 {
                     txtClassValue1.Enabled = true;
                 }
@@ -1156,8 +1156,8 @@ namespace WebCms
                 {
                     txtClassValue1.Enabled = false;
                 }
-                if (HaveString(moduleMod.LoginGrasp, intVal2) || HaveString(moduleMod.ListArtiCle, intVal2) || HaveString(moduleMod.ListSourcePostfix, intVal2)
-                    || HaveString(moduleMod.ArticleAddresPostfix, intVal2) || HaveString(moduleMod.ArticleSourcePostfix, intVal2) || HaveString(moduleMod.ArticleDataPostfix, intVal2))
+                if (HaveString(moduleMod.LoginGrasp, tagVal2) || HaveString(moduleMod.ListArtiCle, tagVal2) || HaveString(moduleMod.ListSourcePostfix, tagVal2)
+                    || HaveString(moduleMod.ArticleAddresPostfix, tagVal2) || HaveString(moduleMod.ArticleSourcePostfix, tagVal2) || HaveString(moduleMod.ArticleDataPostfix, tagVal2))
                 {
                     txtClassValue2.Enabled = true;
                 }
@@ -1165,7 +1165,7 @@ namespace WebCms
                 {
                     txtClassValue2.Enabled = false;
                 }
-                if (HaveString(moduleMod.ArticleAddresPostfix, intId) || HaveString(moduleMod.ArticleSourcePostfix, intId) || HaveString(moduleMod.ArticleDataPostfix, intId))
+                if (HaveString(moduleMod.ArticleAddresPostfix, tagId) || HaveString(moduleMod.ArticleSourcePostfix, tagId) || HaveString(moduleMod.ArticleDataPostfix, tagId))
                 {
                     txtClassId.Enabled = true;
                 }
@@ -1173,7 +1173,7 @@ namespace WebCms
                 {
                     txtClassId.Enabled = false;
                 }
-                if (HaveString(moduleMod.ArticleAddresPostfix, intName) || HaveString(moduleMod.ArticleSourcePostfix, intName) || HaveString(moduleMod.ArticleDataPostfix, intName))
+                if (HaveString(moduleMod.ArticleAddresPostfix, tagName) || HaveString(moduleMod.ArticleSourcePostfix, tagName) || HaveString(moduleMod.ArticleDataPostfix, tagName))
                 {
                     txtClassName.Enabled = true;
                 }
@@ -1189,7 +1189,7 @@ namespace WebCms
                     {
                         if (txtClassValue1.Enabled == false)
                         {
-                            if (HaveString(model.PostValueAddress, intVal1))
+                            if (HaveString(model.PostValueAddress, tagVal1))
                             {
                                 txtClassValue1.Enabled = true;
                             }
@@ -1200,7 +1200,7 @@ namespace WebCms
                         }
                         if (txtClassValue2.Enabled == false)
                         {
-                            if (HaveString(model.PostValueAddress, intVal2))
+                            if (HaveString(model.PostValueAddress, tagVal2))
                             {
                                 txtClassValue2.Enabled = true;
                             }
@@ -1211,7 +1211,7 @@ namespace WebCms
                         }
                         if (txtClassId.Enabled == false)
                         {
-                            if (HaveString(model.PostValueAddress, intId))
+                            if (HaveString(model.PostValueAddress, tagId))
                             {
                                 txtClassId.Enabled = true;
                             }
@@ -1222,7 +1222,7 @@ namespace WebCms
                         }
                         if (txtClassName.Enabled == false)
                         {
-                            if (HaveString(model.PostValueAddress, intName))
+                            if (HaveString(model.PostValueAddress, tagName))
                             {
                                 txtClassName.Enabled = true;
                             }
@@ -1476,7 +1476,7 @@ namespace WebCms
         private void btnLogin_Click(object sender, EventArgs e)
         {
             KeyEventArgs arg = new KeyEventArgs(Keys.Enter);
-            this.toolcmbHype_KeyDown(sender, arg);
+            this.SimulateLogin(sender, arg);
         }
         private void btnLoginSourceClose_Click(object sender, EventArgs e)
         {
@@ -1759,7 +1759,7 @@ namespace WebCms
                 if (moduleMod.LoginSourcePostfix != string.Empty)
                 {
                     string loginSource = rootSite + moduleMod.LoginSourcePostfix;
-                    string result = webPage.LoginData(loginSource, myCookie, cboEncoding.SelectedItem.ToString(), true);
+                    webPage.LoginData(loginSource, myCookie, cboEncoding.SelectedItem.ToString(), true);
                 }
                 string caddres = moduleMod.LoginCheckCodeAddres;//验证码地址
                 string byurl = string.Empty;
@@ -1775,7 +1775,7 @@ namespace WebCms
                     byurl = rootSite + caddres;
                 }
                 Image oldImage = this.picCheckCode.Image;
-                this.picCheckCode.Image = (Image)webPage.GetImg(byurl, cboEncoding.SelectedItem.ToString(),myCookie);
+                this.picCheckCode.Image = webPage.GetImg(byurl, cboEncoding.SelectedItem.ToString(),myCookie);
                 if (oldImage != null)
                 {
                     oldImage.Dispose();
@@ -1925,8 +1925,7 @@ namespace WebCms
             string tempPath = ofd.FileName;
             if (tempPath.Length != 0)
             {
-                string path = tempPath;
-                this.txtModuleLoginPath.Text = path;
+                this.txtModuleLoginPath.Text = tempPath;
             }
         }
         private void btnOpenModule_Click(object sender, EventArgs e)
@@ -2005,10 +2004,10 @@ namespace WebCms
             if (e.KeyChar == '\r')
             {
                 KeyEventArgs arg = new KeyEventArgs(Keys.Enter);
-                this.toolcmbHype_KeyDown(sender, arg);
+                this.SimulateLogin(sender, arg);
             }
         }
-        private void toolcmbHype_KeyDown(object sender, KeyEventArgs e)
+        private void SimulateLogin(object sender, KeyEventArgs e)
         {
             try
             {
@@ -2038,7 +2037,7 @@ namespace WebCms
                 if (moduleMod.LoginSourcePostfix != string.Empty)
                 {
                     string loginSource = this.txtRootCms.Text.Trim() + moduleMod.LoginSourcePostfix;
-                    string result = webPage.LoginData(loginSource, myCookie, cboEncoding.SelectedItem.ToString(), true);
+                    webPage.LoginData(loginSource, myCookie, cboEncoding.SelectedItem.ToString(), true);
                 }
                 string checkCode = txtCheckCode.Text.Trim();
                 //登录
