@@ -285,7 +285,7 @@ namespace WebCms
 								string cmdText = myDE.Key.ToString();
 								OleDbParameter[] cmdParms = (OleDbParameter[])myDE.Value;
 								PrepareCommand(cmd, conn, trans, cmdText, cmdParms);
-								int val = cmd.ExecuteNonQuery();
+								cmd.ExecuteNonQuery();
 								cmd.Parameters.Clear();
 							}
 							trans.Commit();

@@ -225,10 +225,10 @@ namespace WebCms
             // Name and id are parsed from the item's string in the name [id=N] form that BindList
             // builds: "My Site [id=7]" splits at " [id=" into "My Site" and "7]", so a name
             // with spaces stays whole and the id is "7".
-            string tt = lstWebCms.SelectedItem.ToString();
-            string[] ttt = tt.Split(new string[] { " [id=" }, StringSplitOptions.None);
-            string name = ttt[0].Trim();
-            string id = ttt[1].TrimEnd(']');
+            string itemText = lstWebCms.SelectedItem.ToString();
+            string[] parts = itemText.Split(new string[] { " [id=" }, StringSplitOptions.None);
+            string name = parts[0].Trim();
+            string id = parts[1].TrimEnd(']');
             DialogResult rst;
             rst = MessageBox.Show("确定删除:" + name + "这些Web配置吗？任务中使用了这个Web配置的也会相应删除", "确认删除",
                   MessageBoxButtons.YesNo);

@@ -165,12 +165,10 @@ namespace WebCms
             List<PostValue> lstPostValue = module.PostValue;//发布时登录前需要获取的参数
             dgvRaPostValue.Rows.Clear();
             DataGridViewRow dvgRow = null;
-            int rowID = 0;
             if (lstPostValue != null)
             {
                 for (int i = 0; i < lstPostValue.Count; i++)
                 {
-                    rowID = i + 1;
                     dvgRow = new DataGridViewRow();
                     // Rows are inserted at index i, so with three entries they land at 0, 1 and 2
                     // in list order before their four cells are filled.
@@ -829,7 +827,7 @@ namespace WebCms
             // One alternation of every tag the menus and links can insert; bracketed user tags
             // such as [标签:name] match only when the name avoids colons, brackets and the other
             // excluded characters, so for example [标签:标题] is highlighted while [标签:a:b] is not.
-            string beExcludedString = @"\[用户名\]|\[密码\]|\[验证码\]|\[网站地址\]|\[登录随机值X\]|\[登录随机值(1|2|3|4|5|)\]|\[分类预留值(1|2)\]|\(\*\)|\[分类ID\]|\[分类名称\]|PHPWIND|DISCUZ|DVBBS|LEADBBS|\{本地文件循环:[^:\[\]\*\?\/\+""\<\>\|\\]+\}|{/本地文件循环\}|\[循环文件ID\]|\[本地文件路径]|\[采集页地址\]|\[网站地址\]|\[用户名\]|\[随机用户名\]|\[任务参数(1|2)\]|\[标签:[^:\[\]\*\?\/\+\""\<\>\|\\]+\]|\[文章编号:[^:\[\]\*\?\/\+\""\<\>\|\\]+\]|\[系统时间戳\]|\[时间转化:[^:,\[\]\*\?\/\+\""\<\>\|\\]+,[^:\[\]\*\?\/\+\""\<\>\|\\]+\]|\[时间转化:[^:,\[\]\*\?\/\+\""\<\>\|\\]+\]|\[系统时间转化:[^:,\[\]\*\?\/\+\""\<\>\|\\]+\]";
+            string tagPattern = @"\[用户名\]|\[密码\]|\[验证码\]|\[网站地址\]|\[登录随机值X\]|\[登录随机值(1|2|3|4|5|)\]|\[分类预留值(1|2)\]|\(\*\)|\[分类ID\]|\[分类名称\]|PHPWIND|DISCUZ|DVBBS|LEADBBS|\{本地文件循环:[^:\[\]\*\?\/\+""\<\>\|\\]+\}|{/本地文件循环\}|\[循环文件ID\]|\[本地文件路径]|\[采集页地址\]|\[网站地址\]|\[用户名\]|\[随机用户名\]|\[任务参数(1|2)\]|\[标签:[^:\[\]\*\?\/\+\""\<\>\|\\]+\]|\[文章编号:[^:\[\]\*\?\/\+\""\<\>\|\\]+\]|\[系统时间戳\]|\[时间转化:[^:,\[\]\*\?\/\+\""\<\>\|\\]+,[^:\[\]\*\?\/\+\""\<\>\|\\]+\]|\[时间转化:[^:,\[\]\*\?\/\+\""\<\>\|\\]+\]|\[系统时间转化:[^:,\[\]\*\?\/\+\""\<\>\|\\]+\]";
             // Repainting is frozen for the whole form until the final call below, so the
             // select-all and per-match selections are not drawn one by one.
             LockWindowUpdate(this.Handle);
@@ -844,7 +842,7 @@ namespace WebCms
             rich.SelectionColor = Color.Black;
             // Matching runs on the full text each time; for example in u=[用户名]&p=[密码] it finds two
             // matches, at index 2 with length 5 and at index 10 with length 4.
-            MatchCollection mc = Regex.Matches(rich.Text, beExcludedString);
+            MatchCollection mc = Regex.Matches(rich.Text, tagPattern);
             foreach (Match m in mc)
             {
                 // Each match is selected and given bold green; matches never overlap, because
@@ -861,7 +859,7 @@ namespace WebCms
             rich.SelectionColor = Color.Black;
 
             // Passing zero releases the lock and lets the form repaint with the final formatting.
-            LockWindowUpdate((IntPtr)0);
+            LockWindowUpdate(IntPtr.Zero);
         }
 
         /// <summary>
